@@ -4,7 +4,7 @@ public class CameraScaler : MonoBehaviour
 {
 	void LateUpdate()
 	{
-		float aspect = (float)Screen.height / (float)Screen.width;
+		float aspect = (float)Screen.height / Screen.width;
 		Camera camera = GetComponent<Camera>();
 		// Taller screens get a larger view; 1080 wide by 1920 tall gives 1.778 * 9.6 ≈ 17.07.
 		camera.orthographicSize = aspect * 9.6f;
